@@ -1,0 +1,124 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Security.AccessControl;
+using System.Security.Principal;
+
+namespace CountPageExcelWord
+{
+    /// <summary>
+    /// Collects file paths from a root folder and every subfolder whose access rules grant read,
+    /// matching one or more file name patterns.
+    /// </summary>
+    public class FolderFiles
+    {
+        /// <summary>
+        /// Files of the root come first, then each subfolder in the depth-first order GetAllFolder
+        /// produced. A path matching several patterns is added once per pattern.
+        /// </summary>
+        public void GetAllFiles( List<string> a_Patten, String a_FloderName, ArrayList AllFileList )
+        {
+            SetAllFilesToList(a_Patten, a_FloderName, AllFileList);
+            ArrayList AllFolder = new ArrayList();
+            GetAllFolder(AllFolder, a_FloderName);
+            for (int i = 0; i < AllFolder.Count; i++)
+            {
+                String FloderName = (String)AllFolder[i];
+                SetAllFilesToList(a_Patten, FloderName, AllFileList);
+            }
+        }
+
+        private void SetAllFilesToList(List<string> a_Patten, String a_FloderName, ArrayList AllFileList)
+        {
+            for (int i = 0; i < a_Patten.Count; i++)
+            {
+                
+                // Throws if the folder is unreadable; no exception is caught here, so one failure
+                // ends the whole walk.
+                String[] sa = Directory.GetFiles(a_FloderName, a_Patten[i]);
+                foreach (String strFile in sa)
+                {
+                   AllFileList.Add(strFile.Clone());
+                }
+            }
+        }
+
+        private void GetAllFolder(String[] a_Patten, ArrayList AllFolderList, String a_FolderName)
+        {
+            if (a_Patten != null)
+            {
+                for (int i = 0; i < a_Patten.Length; i++)
+                {
+                    String[] sa = Directory.GetDirectories(a_FolderName, a_Patten[i]);
+                    for (int j = 0; j < sa.Length; j++)
+                    {
+                        AllFolderList.Add(sa[j].Clone());
+                        GetAllFolder(a_Patten, AllFolderList, sa[j]);
+                    }
+                }
+            }
+        }
+
+        enum FileAccessRight
+        {
+            FileAccessRightNo = 0,
+
+            FileAccessRightRead = 1,
+
+            FileAccessRightCanRead = 1 << 1,
+
+            FileAccessRightAll = 3,
+        }
+
+        /// <summary>
+        /// Folds every read-related access rule, inherited ones included, into a flag set. An Allow
+        /// rule sets both bits; a Deny clears only the Read bit, so CanRead survives once any Allow
+        /// was seen.
+        /// </summary>
+        private FileAccessRight CanRead(string path)
+        {
+            FileAccessRight result = FileAccessRight.FileAccessRightNo;
+            DirectorySecurity folderSec = Directory.GetAccessControl(path);
+            if (folderSec != null)
+            {
+                AuthorizationRuleCollection arc = folderSec.GetAccessRules(true, true, typeof(SecurityIdentifier));
+                if (arc != null)
+                {
+                    foreach (FileSystemAccessRule rule in arc)
+                    {
+                        // Only rules that carry every bit of FileSystemRights.Read count; partial
+                        // read rights are ignored.
+                        if ((FileSystemRights.Read & rule.FileSystemRights) == FileSystemRights.Read)
+                        {
+                            if (rule.AccessControlType == AccessControlType.Allow) result |= FileAccessRight.FileAccessRightAll;
+                            else if (rule.AccessControlType == AccessControlType.Deny) result &= ~FileAccessRight.FileAccessRightRead;
+                        }
+                    }
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Adds each subfolder before recursing into it, giving a depth-first listing. A folder
+        /// that fails the check is skipped along with its whole subtree.
+        /// </summary>
+        private void GetAllFolder(ArrayList AllFolderList, String a_FolderName)
+        {
+
+            //检测读权限
+            if (Directory.Exists(a_FolderName) && ((this.CanRead(a_FolderName) & FileAccessRight.FileAccessRightCanRead) ==
+                FileAccessRight.FileAccessRightCanRead))  //读的权限
+            {
+                String[] sa = Directory.GetDirectories(a_FolderName);
+                for (int i = 0; i < sa.Length; i++)
+                {
+                    AllFolderList.Add(sa[i].Clone());
+                    GetAllFolder(AllFolderList, sa[i]);
+                }
+            }
+
+        }
+    }
+}
