@@ -79,7 +79,17 @@ namespace CountPageExcelWord
         private FileAccessRight CanRead(string path)
         {
             FileAccessRight result = FileAccessRight.FileAccessRightNo;
-            DirectorySecurity folderSec = Directory.GetAccessControl(path);
+            DirectorySecurity folderSec;
+            try
+            {
+                folderSec = Directory.GetAccessControl(path);
+            }
+            catch (PlatformNotSupportedException)
+            {
+                // This platform (Mono on Linux) has no Windows access rules: count the folder as
+                // readable and let the listing itself be the check.
+                return FileAccessRight.FileAccessRightAll;
+            }
             if (folderSec != null)
             {
                 AuthorizationRuleCollection arc = folderSec.GetAccessRules(true, true, typeof(SecurityIdentifier));

@@ -1,6 +1,8 @@
 using iTextSharp.text.exceptions;
 using iTextSharp.text.pdf;
 using System;
+// Both namespaces name a BadPasswordException; PdfReader throws the one in iTextSharp.text.pdf.
+using BadPasswordException = iTextSharp.text.pdf.BadPasswordException;
 using System.Windows.Forms;
 using Core = Microsoft.Office.Core;
 using Excel = Microsoft.Office.Interop.Excel;
@@ -157,12 +159,14 @@ namespace CountPageExcelWord
 
                 excelWorkbook.Close(false, ExeclFileName, false);
                 excelApplication.Workbooks.Close();
+                excelApplication.Quit();
             }
             catch (Exception ex)
             {
-                // Closes any open workbooks before rethrowing. The Excel application itself is
-                // never quit in either path.
+                // Closes any open workbooks and quits Excel before rethrowing, so a failed count
+                // does not leave an Excel process behind.
                 excelApplication.Workbooks.Close();
+                excelApplication.Quit();
                 string message = string.Format(CountPageExcelWord.Properties.Resources.ProcessError, ExeclFileName); 
                 message = message + "\n" + ex.Message;
                 MessageBox.Show(ParentForm, message, CountPageExcelWord.Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
