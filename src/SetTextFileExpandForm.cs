@@ -42,6 +42,10 @@ namespace CountPageExcelWord
 
         private void m_OKButton_Click(object sender, EventArgs e)
         {
+            // Mono's grid does not hand a row still being edited to the table when the button takes
+            // the focus, so end that edit before the table is read.
+            m_FileExtensionDataGridView.EndEdit();
+            BindingContext[m_DataSet, m_FileExtensionDataGridView.DataMember].EndCurrentEdit();
             // Walk backwards so that deleting a row does not shift the indexes of rows still to be
             // visited.
             for (int i = m_TextFileExtensionDataTable.Rows.Count-1; i>=0 ; i--)
