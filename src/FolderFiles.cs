@@ -73,8 +73,7 @@ namespace CountPageExcelWord
 
         /// <summary>
         /// Folds every read-related access rule, inherited ones included, into a flag set. An Allow
-        /// rule sets both bits; a Deny clears only the Read bit, so CanRead survives once any Allow
-        /// was seen.
+        /// rule sets both bits; a Deny refuses the folder, whatever Allow rules come before or after.
         /// </summary>
         private FileAccessRight CanRead(string path)
         {
@@ -86,8 +85,16 @@ namespace CountPageExcelWord
             }
             catch (PlatformNotSupportedException)
             {
-                // This platform (Mono on Linux) has no Windows access rules: count the folder as
-                // readable and let the listing itself be the check.
+                // This platform (Mono on Linux) has no Windows access rules: the folder counts as
+                // readable when it can be listed.
+                try
+                {
+                    Directory.GetFileSystemEntries(path);
+                }
+                catch (UnauthorizedAccessException)
+                {
+                    return FileAccessRight.FileAccessRightNo;
+                }
                 return FileAccessRight.FileAccessRightAll;
             }
             if (folderSec != null)
@@ -102,7 +109,7 @@ namespace CountPageExcelWord
                         if ((FileSystemRights.Read & rule.FileSystemRights) == FileSystemRights.Read)
                         {
                             if (rule.AccessControlType == AccessControlType.Allow) result |= FileAccessRight.FileAccessRightAll;
-                            else if (rule.AccessControlType == AccessControlType.Deny) result &= ~FileAccessRight.FileAccessRightRead;
+                            else if (rule.AccessControlType == AccessControlType.Deny) return FileAccessRight.FileAccessRightNo;
                         }
                     }
                 }
@@ -111,8 +118,8 @@ namespace CountPageExcelWord
         }
 
         /// <summary>
-        /// Adds each subfolder before recursing into it, giving a depth-first listing. A folder
-        /// that fails the check is skipped along with its whole subtree.
+        /// Adds each subfolder that passes the check before recursing into it, giving a depth-first
+        /// listing. A folder that fails the check is skipped along with its whole subtree.
         /// </summary>
         private void GetAllFolder(ArrayList AllFolderList, String a_FolderName)
         {
@@ -124,7 +131,10 @@ namespace CountPageExcelWord
                 String[] sa = Directory.GetDirectories(a_FolderName);
                 for (int i = 0; i < sa.Length; i++)
                 {
-                    AllFolderList.Add(sa[i].Clone());
+                    if ((this.CanRead(sa[i]) & FileAccessRight.FileAccessRightCanRead) == FileAccessRight.FileAccessRightCanRead)
+                    {
+                        AllFolderList.Add(sa[i].Clone());
+                    }
                     GetAllFolder(AllFolderList, sa[i]);
                 }
             }

@@ -91,7 +91,7 @@ namespace CountPageExcelWord
                 object AddToRecent = false;
                 object Nothing = System.Reflection.Missing.Value;
                 objApp.Visible = false;
-                Word.Document objDoc = objApp.Documents.Open(ref objFileName, ref Nothing, ref ReadOnly, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref AddToRecent);
+                Word.Document objDoc = objApp.Documents.Open(ref objFileName, ref Nothing, ref ReadOnly, ref AddToRecent, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing);
                 theExcelInfor.SheetNum = objDoc.Sections.Count;
                 // The page count is read through the application Selection, so this document must
                 // be the active one first.

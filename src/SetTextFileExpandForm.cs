@@ -60,12 +60,21 @@ namespace CountPageExcelWord
                 }
                 else
                 {
-                    // Stored extensions always carry a leading dot; for example "txt" is saved as
-                    // ".txt".
+                    // Stored extensions are trimmed and always carry a leading dot; for example "txt"
+                    // is saved as ".txt".
                     if (!FileExt.StartsWith("."))
                     {
                         FileExt = "." + FileExt ;
+                    }
+                    try
+                    {
                         m_TextFileExtensionDataTable.Rows[i][m_FileExtensionDataColumn] = FileExt; 
+                    }
+                    catch (System.Data.ConstraintException ex)
+                    {
+                        // Another row already holds this extension: say so and keep the dialog open.
+                        MessageBox.Show(this, ex.Message, Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        return;
                     }
                 }
             }
@@ -146,8 +155,8 @@ namespace CountPageExcelWord
                 {
                     m_TextFileExtensionDataTable.ReadXml(BackupTableTempFileName);
                 }
-                System.IO.File.Delete(BackupTableTempFileName); 
             }
+            System.IO.File.Delete(BackupTableTempFileName); 
         }
 
         private void m_FileExtensionDataGridView_CellToolTipTextNeeded(object sender, DataGridViewCellToolTipTextNeededEventArgs e)

@@ -60,6 +60,7 @@ namespace CountPageExcelWord
             // current size.
             Bitmap bmp = (Bitmap)m_PictureBox.Image;
             m_PictureBox.Image = GetResizeImage(bmp, m_PictureBox.Width, m_PictureBox.Height);
+            bmp.Dispose();
         }
 
         private void OkButton_Click(object sender, EventArgs e)

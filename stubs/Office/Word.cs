@@ -60,8 +60,8 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>
         /// Only the file name is read; the other arguments are the options the caller passes.
         /// </summary>
-        public Document Open(ref object FileName, ref object Option2, ref object ReadOnly, ref object Option4, ref object Option5, ref object Option6,
-            ref object Option7, ref object Option8, ref object Option9, ref object Option10, ref object Option11, ref object AddToRecent)
+        public Document Open(ref object FileName, ref object Option2, ref object ReadOnly, ref object AddToRecentFiles, ref object Option5, ref object Option6,
+            ref object Option7, ref object Option8, ref object Option9, ref object Option10, ref object Option11, ref object Visible)
         {
             XNamespace w = "http://schemas.openxmlformats.org/wordprocessingml/2006/main";
             XNamespace ep = "http://schemas.openxmlformats.org/officeDocument/2006/extended-properties";

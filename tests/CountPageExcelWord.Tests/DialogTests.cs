@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -40,6 +41,19 @@ namespace CountPageExcelWord.Tests
             Dialogs.Find<Button>(theSetTextFileExpandForm, "m_OKButton").PerformClick();
             Assert.Equal(DialogResult.Cancel, theSetTextFileExpandForm.DialogResult);
             Assert.Equal(new[] { ".txt" }, Extensions(theSetTextFileExpandForm));
+        }
+
+        [Fact]
+        public void OkWithAnExtensionListedTwiceOnceWithoutTheDotShowsTheErrorAndStaysOpen()
+        {
+            SetTextFileExpandForm theSetTextFileExpandForm = new SetTextFileExpandForm();
+            theSetTextFileExpandForm.SetTextFileExtensionInfor(new String[] { ".txt", "txt" }, new int[] { 70, 30 });
+            theSetTextFileExpandForm.Show();
+            List<String> shown = new List<String>();
+            Dialogs.CloseAll(shown, Dialogs.Find<Button>(theSetTextFileExpandForm, "m_OKButton").PerformClick);
+            Assert.Equal(new[] { Properties.Resources.Error }, shown);
+            Assert.True(theSetTextFileExpandForm.Visible);
+            theSetTextFileExpandForm.Close();
         }
 
         [Fact]
