@@ -17,26 +17,26 @@ namespace CountPageExcelWord
         /// Files of the root come first, then each subfolder in the depth-first order GetAllFolder
         /// produced. A path matching several patterns is added once per pattern.
         /// </summary>
-        public void GetAllFiles( List<string> a_Patten, String a_FloderName, ArrayList AllFileList )
+        public void GetAllFiles( List<string> a_Patterns, String a_FolderName, ArrayList AllFileList )
         {
-            SetAllFilesToList(a_Patten, a_FloderName, AllFileList);
+            SetAllFilesToList(a_Patterns, a_FolderName, AllFileList);
             ArrayList AllFolder = new ArrayList();
-            GetAllFolder(AllFolder, a_FloderName);
+            GetAllFolder(AllFolder, a_FolderName);
             for (int i = 0; i < AllFolder.Count; i++)
             {
-                String FloderName = (String)AllFolder[i];
-                SetAllFilesToList(a_Patten, FloderName, AllFileList);
+                String FolderName = (String)AllFolder[i];
+                SetAllFilesToList(a_Patterns, FolderName, AllFileList);
             }
         }
 
-        private void SetAllFilesToList(List<string> a_Patten, String a_FloderName, ArrayList AllFileList)
+        private void SetAllFilesToList(List<string> a_Patterns, String a_FolderName, ArrayList AllFileList)
         {
-            for (int i = 0; i < a_Patten.Count; i++)
+            for (int i = 0; i < a_Patterns.Count; i++)
             {
                 
                 // Throws if the folder is unreadable; no exception is caught here, so one failure
                 // ends the whole walk.
-                String[] sa = Directory.GetFiles(a_FloderName, a_Patten[i]);
+                String[] sa = Directory.GetFiles(a_FolderName, a_Patterns[i]);
                 foreach (String strFile in sa)
                 {
                    AllFileList.Add(strFile.Clone());
@@ -44,17 +44,17 @@ namespace CountPageExcelWord
             }
         }
 
-        private void GetAllFolder(String[] a_Patten, ArrayList AllFolderList, String a_FolderName)
+        private void GetAllFolder(String[] a_Patterns, ArrayList AllFolderList, String a_FolderName)
         {
-            if (a_Patten != null)
+            if (a_Patterns != null)
             {
-                for (int i = 0; i < a_Patten.Length; i++)
+                for (int i = 0; i < a_Patterns.Length; i++)
                 {
-                    String[] sa = Directory.GetDirectories(a_FolderName, a_Patten[i]);
+                    String[] sa = Directory.GetDirectories(a_FolderName, a_Patterns[i]);
                     for (int j = 0; j < sa.Length; j++)
                     {
                         AllFolderList.Add(sa[j].Clone());
-                        GetAllFolder(a_Patten, AllFolderList, sa[j]);
+                        GetAllFolder(a_Patterns, AllFolderList, sa[j]);
                     }
                 }
             }
