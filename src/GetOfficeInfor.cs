@@ -16,7 +16,7 @@ namespace CountPageExcelWord
         Form ParentForm;
         public GetOfficeInfor(Form aParentForm)
         {
-            ParentForm = (Form)aParentForm;
+            ParentForm = aParentForm;
         }
         /// <summary>
         /// Reports the PDF page count with one sheet. On a password error or any other failure both
@@ -54,9 +54,8 @@ namespace CountPageExcelWord
             {
                 // The three false flags are read-only, untitled and with-window, in that order.
                 PowerPoint.Presentation pptPresentation = pptApplication.Presentations.Open(FileName, Core.MsoTriState.msoFalse, Core.MsoTriState.msoFalse, Core.MsoTriState.msoFalse);
-                int TotalSlides = pptPresentation.Slides.Count;
                 theExcelInfor.SheetNum = 1;
-                theExcelInfor.TotalPageNum = TotalSlides;
+                theExcelInfor.TotalPageNum = pptPresentation.Slides.Count;
                 pptPresentation.Close();
                 pptApplication.Quit();
             }
@@ -96,8 +95,7 @@ namespace CountPageExcelWord
                 // The page count is read through the application Selection, so this document must
                 // be the active one first.
                 objDoc.Activate();
-                object objPageCnt = objApp.Selection.get_Information(Word.WdInformation.wdNumberOfPagesInDocument);
-                theExcelInfor.TotalPageNum = (Int32)objPageCnt;
+                theExcelInfor.TotalPageNum = (Int32)objApp.Selection.get_Information(Word.WdInformation.wdNumberOfPagesInDocument);
                 object theDoNotSaveChanges = Word.WdSaveOptions.wdDoNotSaveChanges;
                 object theOriginalFormat = Word.WdOriginalFormat.wdOriginalDocumentFormat;
                 object RouteDocument = false;
@@ -121,7 +119,7 @@ namespace CountPageExcelWord
         /// Sums the printed page count of every sheet. Hidden sheets are made visible just long
         /// enough to be measured, then restored.
         /// </summary>
-        public ExcelInfor GetExcelInfor(String ExeclFileName)
+        public ExcelInfor GetExcelInfor(String ExcelFileName)
         {
             ExcelInfor theExcelInfor = new ExcelInfor();
 
@@ -129,10 +127,9 @@ namespace CountPageExcelWord
             try
             {
                 // The 0 and true are UpdateLinks and ReadOnly.
-                Excel.Workbook excelWorkbook = excelApplication.Workbooks.Open(ExeclFileName, 0, true);
+                Excel.Workbook excelWorkbook = excelApplication.Workbooks.Open(ExcelFileName, 0, true);
 
-                Int32 SheetNum = excelWorkbook.Sheets.Count;
-                theExcelInfor.SheetNum = SheetNum;
+                theExcelInfor.SheetNum = excelWorkbook.Sheets.Count;
 
                 // Each sheet is activated because the macro reports on the active sheet.
                 foreach (Excel.Worksheet xlws in excelWorkbook.Sheets)
@@ -157,7 +154,7 @@ namespace CountPageExcelWord
                     theExcelInfor.TotalPageNum += System.Convert.ToInt32(Excel4MacroResult.ToString());
                 }
 
-                excelWorkbook.Close(false, ExeclFileName, false);
+                excelWorkbook.Close(false, ExcelFileName, false);
                 excelApplication.Workbooks.Close();
                 excelApplication.Quit();
             }
@@ -167,7 +164,7 @@ namespace CountPageExcelWord
                 // does not leave an Excel process behind.
                 excelApplication.Workbooks.Close();
                 excelApplication.Quit();
-                string message = string.Format(CountPageExcelWord.Properties.Resources.ProcessError, ExeclFileName); 
+                string message = string.Format(CountPageExcelWord.Properties.Resources.ProcessError, ExcelFileName); 
                 message = message + "\n" + ex.Message;
                 MessageBox.Show(ParentForm, message, CountPageExcelWord.Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 throw ex;
