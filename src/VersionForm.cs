@@ -33,7 +33,7 @@ namespace CountPageExcelWord
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Form2_Load(object sender, EventArgs e)
+        private void VersionForm_Load(object sender, EventArgs e)
         {
             // ProductNameプロパティの取得
             string name = System.Windows.Forms.Application.ProductName;
@@ -82,12 +82,12 @@ namespace CountPageExcelWord
         /// <summary>
         /// 画像のサイズ変更した物を返す
         /// </summary>
-        /// <param name="grayScaleImage">サイズ変更する画像</param>
+        /// <param name="sourceImage">サイズ変更する画像</param>
         /// <param name="ResizeWidth">変更する幅</param>
         /// <param name="ResizeHeight">変更する高さ</param>
         /// <returns>サイズ変更した画像</returns>
         public static Bitmap GetResizeImage(
-          Bitmap grayScaleImage, int ResizeWidth, int ResizeHeight)
+          Bitmap sourceImage, int ResizeWidth, int ResizeHeight)
         {
             //出力先の画像オブジェクトを作る
             Bitmap outputImage = new Bitmap(ResizeWidth, ResizeHeight);
@@ -99,7 +99,7 @@ namespace CountPageExcelWord
             outG.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
             //画像の書込み
-            outG.DrawImage(grayScaleImage, 0, 0,
+            outG.DrawImage(sourceImage, 0, 0,
               ResizeWidth,
               ResizeHeight);
 
@@ -200,7 +200,7 @@ namespace CountPageExcelWord
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "VersionForm";
-            this.Load += new System.EventHandler(this.Form2_Load);
+            this.Load += new System.EventHandler(this.VersionForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.m_PictureBox)).EndInit();
             this.panel2.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
