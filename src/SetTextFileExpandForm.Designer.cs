@@ -18,7 +18,7 @@ namespace CountPageExcelWord
             this.m_DataSet = new System.Data.DataSet();
             this.m_TextFileExtensionDataTable = new System.Data.DataTable();
             this.m_FileExtensionDataColumn = new System.Data.DataColumn();
-            this.m_LinePgaeDataColumn = new System.Data.DataColumn();
+            this.m_LinePageDataColumn = new System.Data.DataColumn();
             this.m_RemarkDataColumn = new System.Data.DataColumn();
             this.panel1 = new System.Windows.Forms.Panel();
             this.m_CancelButton = new System.Windows.Forms.Button();
@@ -84,7 +84,7 @@ namespace CountPageExcelWord
             // 
             this.m_TextFileExtensionDataTable.Columns.AddRange(new System.Data.DataColumn[] {
             this.m_FileExtensionDataColumn,
-            this.m_LinePgaeDataColumn,
+            this.m_LinePageDataColumn,
             this.m_RemarkDataColumn});
             this.m_TextFileExtensionDataTable.Constraints.AddRange(new System.Data.Constraint[] {
             new System.Data.UniqueConstraint("Constraint1", new string[] {
@@ -96,12 +96,12 @@ namespace CountPageExcelWord
             this.m_FileExtensionDataColumn.Caption = "File Extension";
             this.m_FileExtensionDataColumn.ColumnName = "FileExtensinColumn";
             // 
-            // m_LinePgaeDataColumn
+            // m_LinePageDataColumn
             // 
-            this.m_LinePgaeDataColumn.Caption = "Lines Per page";
-            this.m_LinePgaeDataColumn.ColumnName = "LineColumn";
-            this.m_LinePgaeDataColumn.DataType = typeof(int);
-            this.m_LinePgaeDataColumn.DefaultValue = 70;
+            this.m_LinePageDataColumn.Caption = "Lines Per page";
+            this.m_LinePageDataColumn.ColumnName = "LineColumn";
+            this.m_LinePageDataColumn.DataType = typeof(int);
+            this.m_LinePageDataColumn.DefaultValue = 70;
             // 
             // m_RemarkDataColumn
             // 
@@ -163,6 +163,6 @@ namespace CountPageExcelWord
         private System.Data.DataTable m_TextFileExtensionDataTable;
         private System.Data.DataColumn m_FileExtensionDataColumn;
         private System.Data.DataColumn m_RemarkDataColumn;
-        private System.Data.DataColumn m_LinePgaeDataColumn;
+        private System.Data.DataColumn m_LinePageDataColumn;
     }
 }

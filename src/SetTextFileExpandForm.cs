@@ -118,7 +118,7 @@ namespace CountPageExcelWord
             {
                 System.Data.DataRow row = m_TextFileExtensionDataTable.NewRow();
                 row[m_FileExtensionDataColumn] = TextFileExt[i];
-                row[m_LinePgaeDataColumn] = OnePageLines[i];
+                row[m_LinePageDataColumn] = OnePageLines[i];
                 m_TextFileExtensionDataTable.Rows.Add(row); 
             }
         }
@@ -165,7 +165,7 @@ namespace CountPageExcelWord
             // Column index -1 is the row header, the cell used to select and delete rows.
             if (e.ColumnIndex == -1)
             {
-                e.ToolTipText  = Properties.Resources.TootipSetFileDeleteLines; 
+                e.ToolTipText  = Properties.Resources.TooltipSetFileDeleteLines; 
             }
         }
     }

@@ -77,9 +77,9 @@ namespace CountPageExcelWord.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Select a row by its header and press Delete to remove it..
         /// </summary>
-        internal static string TootipSetFileDeleteLines {
+        internal static string TooltipSetFileDeleteLines {
             get {
-                return ResourceManager.GetString("TootipSetFileDeleteLines", resourceCulture);
+                return ResourceManager.GetString("TooltipSetFileDeleteLines", resourceCulture);
             }
         }
     }
