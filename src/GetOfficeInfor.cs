@@ -80,7 +80,7 @@ namespace CountPageExcelWord
         {
             ExcelInfor theExcelInfor = new ExcelInfor();
             object objFalse = false;
-            object saveOptions = Type.Missing;
+            object routeDocument = Type.Missing;
             object originalFormat = Type.Missing;
             Word.Application objApp = new Word.ApplicationClass();
             try
@@ -100,13 +100,13 @@ namespace CountPageExcelWord
                 object theOriginalFormat = Word.WdOriginalFormat.wdOriginalDocumentFormat;
                 object RouteDocument = false;
                 objDoc.Close(ref theDoNotSaveChanges, ref theOriginalFormat, ref RouteDocument);
-                objApp.Quit(ref objFalse, ref originalFormat, ref saveOptions);
+                objApp.Quit(ref objFalse, ref originalFormat, ref routeDocument);
             }
             catch (Exception ex)
             {
                 // Quit without saving so the Word instance started above ends even when the open
                 // or count fails.
-                objApp.Quit(ref objFalse, ref originalFormat, ref saveOptions);
+                objApp.Quit(ref objFalse, ref originalFormat, ref routeDocument);
                 string message = string.Format(CountPageExcelWord.Properties.Resources.ProcessError, FileName); 
                 message = message + "\n" + ex.Message;
                 MessageBox.Show(ParentForm, message, CountPageExcelWord.Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
