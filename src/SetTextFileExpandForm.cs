@@ -91,20 +91,20 @@ namespace CountPageExcelWord
             Close();
         }
 
-        internal void ReadTextFileExtensionInforXML(string textFileExtension)
+        internal void ReadTextFileExtensionInforXML(string textFileExtensionFileName)
         {
-            m_TextFileExtensionDataTable.ReadXml(textFileExtension);
+            m_TextFileExtensionDataTable.ReadXml(textFileExtensionFileName);
         }
 
-        internal void SaveTextFileExtensionInforXML(string textFileExtension)
+        internal void SaveTextFileExtensionInforXML(string textFileExtensionFileName)
         {
-            String Directory = System.IO.Path.GetDirectoryName(textFileExtension); 
+            String Directory = System.IO.Path.GetDirectoryName(textFileExtensionFileName); 
             // Create the parent folder first so WriteXml has somewhere to write the file.
             if (!(System.IO.Directory.Exists(Directory)))
             {
                 System.IO.Directory.CreateDirectory(Directory);
             }
-            m_TextFileExtensionDataTable.WriteXml(textFileExtension);
+            m_TextFileExtensionDataTable.WriteXml(textFileExtensionFileName);
         }
 
         /// <summary>
